@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class StoryMng : MonoBehaviour {
+
+	public GameObject goNextBtn;
+	public UILabel uilTextLabel;
+}
