@@ -34,14 +34,14 @@ public class TypingText : MonoBehaviour {
 
         bAnimeStart = true;
 
-		fSumTimeQ = fSumTimeQ + Time.deltaTime;
+		fSumTimeQ = fSumTimeQ + fIntervalQ;
 
         // while playing at high speed the next button can't be touched
         if (bHighSpeed == true) {
             GC_StoryManager.goNextBtn.GetComponent<BoxCollider>().enabled = false;
         }
 
-        if (bAnimeStart == true && fSumTimeQ > fIntervalQ) {
+        if (bAnimeStart == true && fSumTimeQ >= fIntervalQ) {
             if (strMessageText.Length > iTextQLen) {
 					// "@" marks a new line; it becomes "\n" and is never shown.
 					if( strMessageText.Substring(iTextQLen,1) == "@" ){

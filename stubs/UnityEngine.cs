@@ -40,7 +40,7 @@ namespace UnityEngine {
 	public static class Time {
 		public static float deltaTime;
 		static float time;
-		static List<(float due, Action call)> calls = new List<(float, Action)>();
+		static List<(float due, Action call)> calls = new();
 
 		internal static void Call (object target, string methodName, float delay) {
 			MethodInfo method = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
