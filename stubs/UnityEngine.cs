@@ -38,7 +38,6 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		public static float deltaTime;
 		static float time;
 		static List<(float due, Action call)> calls = new();
 
@@ -48,7 +47,6 @@ namespace UnityEngine {
 		}
 
 		public static void Frame (float seconds) {
-			deltaTime = seconds;
 			time += seconds;
 			foreach (var due in calls.Where(call => call.due <= time).ToList()) {
 				calls.Remove(due);
