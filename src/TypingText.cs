@@ -72,7 +72,7 @@ public class TypingText : MonoBehaviour {
 				bAnimeStart = false;
 			}
 		}
-		// Reschedules itself, so one call keeps the text playing. After the reset below, the next
+		// Reschedules itself, so one call keeps the text playing. After the reset above, the next
 		// call hits the empty check and the chain stops, so each new message needs textshow called
 		// again.
 		Invoke("textshow", fIntervalQ);
