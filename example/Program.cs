@@ -24,7 +24,8 @@ public class Program {
 		typingText.bHighSpeed = fast;
 		typingText.textshow();
 		while (true) {
-			if (State() != shown) yield return shown = State();
+			string now = State();
+			if (now != shown) yield return shown = now;
 			if (typingText.strMessageText == string.Empty) yield break;
 			Time.Frame(fFrame);
 		}
